@@ -4,7 +4,7 @@ using Agilent.B1500.Instrumentation.Models.Generic.Intrinsics;
 
 namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 {
-    public class NullSmuSelectorControl : Agilent.B1500.Instrumentation.Models.Spa.Functions.ServiceInterface.ISmuSelectorControl, ISmuSelectorControl
+    public class NullSmuSelectorControl : ISmuSelectorControl
     {
         private AutoResetEvent communicationErrorOccurred;
 
