@@ -95,7 +95,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
         bool IExternalResourceControl.Operable
         {
             get { return (!this.TrueForAll((control) => (!control.Operable))); }
-            set { }
+            set { this.ForEach((control) => control.Operable = value); }
         }
 
         void IExternalResourceControl.AbortCommunication()

@@ -5,7 +5,7 @@ using Func = Agilent.B1500.Instrumentation.Models.Spa.Functions;
 
 namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 {
-    public class RegularCalibrator : IDisposable
+    public class RegularCalibrator : IRegularCalibration, IDisposable
     {
 
         /// <summary>
