@@ -133,17 +133,6 @@ namespace Agilent.B1500.DataModels
     /// </summary>
     public interface IDatumDescriptorSet
     {
-
-        /// <summary>
-        /// Gets the count of datum descriptors.
-        /// </summary>
-        int Count { get; }
-
-        /// <summary>
-        /// Gets the datum descriptor at the specified index.
-        /// </summary>
-        DatumDescriptor this[int index] { get; }
-
     }
 
     /// <summary>
