@@ -1,6 +1,6 @@
 using Agilent.B1500.DataModels;
 
-namespace Agilent.B1500.Instrumentation. Models.Spa.Functions
+namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 {
 
     public class CalibrationStatus
