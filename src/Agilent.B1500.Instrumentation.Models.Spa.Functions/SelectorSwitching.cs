@@ -39,7 +39,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 
             foreach (Intr.SelectorChannel ch in Intr.SelectorChannel.Enumerate())
                 this.items.Add(new SelectorSwitchingItem(ch,
-                    new SelectorSwitchingItem.ResourcesQuery(QueryResouces)));
+                    new SelectorSwitchingItem.ResourcesQuery(QueryResources)));
 
             this.operative = false;
         }
@@ -137,7 +137,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
             return (this.operative && this.controller.Available);
         }
 
-        private GPrimIfc.ResourceDescriptorSet QueryResouces(GPrimIfc.ResourceDescriptor unit)
+        private GPrimIfc.ResourceDescriptorSet QueryResources(GPrimIfc.ResourceDescriptor unit)
         {
             GPrimIfc.ResourceDescriptorSet dscrs = this.controller.GetSmuDscrs();
 

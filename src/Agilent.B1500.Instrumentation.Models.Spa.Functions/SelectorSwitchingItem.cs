@@ -117,16 +117,16 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
         /// Selector channel.
         /// </param>
         /// 
-        /// <param name="queryResouces">
+        /// <param name="queryResources">
         /// Method that queries the assignable resources.
         /// </param>
-        public SelectorSwitchingItem(Intr.SelectorChannel channel, ResourcesQuery queryResouces)
+        public SelectorSwitchingItem(Intr.SelectorChannel channel, ResourcesQuery queryResources)
         {
-            Throw.ForNullArgs(channel, queryResouces);
+            Throw.ForNullArgs(channel, queryResources);
 
             this.channel = channel;
             this.unit = new GPrimIfc.VoidResourceDescriptor();
-            this.queryResouces = queryResouces;
+            this.queryResources = queryResources;
             this.switching = SwitchingOption.AuxBased;
         }
 
@@ -179,7 +179,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
             get
             {
                 GPrimIfc.IResourceDescriptorSet dscrs = (this.unit.ToString().Length == 0) ?
-                    this.queryResouces(null) : this.queryResouces(this.unit);
+                    this.queryResources(null) : this.queryResources(this.unit);
 
                 GPrimIfc.ResourceDescriptorSet units = new GPrimIfc.ResourceDescriptorSet();
                 units.Add(new GPrimIfc.VoidResourceDescriptor());
@@ -221,7 +221,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
         /// </summary>
         public void AssertChannelValidity()
         {
-            GPrimIfc.IResourceDescriptorSet dscrs = this.queryResouces(null);
+            GPrimIfc.IResourceDescriptorSet dscrs = this.queryResources(null);
             int index = dscrs.IndexOf(this.unit);
 
             if (index < 0 && this.unit.ToString() != string.Empty)
@@ -270,7 +270,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
         private Intr.SelectorChannel channel;
         private GPrimIfc.ResourceDescriptor unit;
         private For.IDescriptor switching;
-        private ResourcesQuery queryResouces;
+        private ResourcesQuery queryResources;
 
     }
 
