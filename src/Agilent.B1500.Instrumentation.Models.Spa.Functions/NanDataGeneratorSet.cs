@@ -160,9 +160,9 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 
             for (int i = 0; i < buffer.Length; i++)
             {
-                int read = count = this.Read(buffer[i], offset);
+                count = this.Read(buffer[i], offset);
 
-                if (read == (-1))
+                if (count == (-1))
                     return (-1);
             }
 
