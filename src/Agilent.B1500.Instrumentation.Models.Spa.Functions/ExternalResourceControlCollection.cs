@@ -89,7 +89,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
 
         bool IExternalResourceControl.Active
         {
-            get { return ((!this.TrueForAll((control) => !control.Active))); }
+            get { return (!this.TrueForAll((control) => !control.Active)); }
         }
 
         bool IExternalResourceControl.Operable
