@@ -11,7 +11,7 @@ namespace Agilent.B1500.Instrumentation.Models.Spa.Functions
         /// <summary>
         /// Callback method type.
         /// </summary>
-        /// -
+        /// 
         /// <param name="cal">
         /// Regular calibrator.
         /// </param>
